@@ -42,15 +42,15 @@ public class GamePlayButtons : MonoBehaviour {
 					if(guiTexture.HitTest(Input.GetTouch(0).position)) {
 						if(isMusicStopped == false) {
 							isMusicStopped =true;
-							// volTex[0] is shown while sound plays and volTex[1] while it is
-							// muted.
+							// volTex[0] is shown while the sound is muted and volTex[1] while it
+							// plays.
 							guiTexture.texture = volTex[0];
-							AudioListener.volume = 100;
+							AudioListener.volume = 0;
 						}
 						else if(isMusicStopped == true) {
 							isMusicStopped = false;
 							guiTexture.texture = volTex[1];
-							AudioListener.volume = 0;
+							AudioListener.volume = 100;
 						}
 					}
 				}

@@ -165,10 +165,7 @@ public class Rounds : MonoBehaviour {
 			Round2Teams.RemoveAt(TeamSelected.selectedTeam-1);
 			Round2Teams.RemoveAt(TeamSelected.AI-1);
 			Round2Teams.RemoveAt(TeamSelected.AI2-1);
-			// Here AI3 is stored as a slot number 2 or 3, not the team index saved as AI3 in the
-			// round2 scene.
-			TeamSelected.AI3 = Random.Range(2,4);
-			Round2Teams[roundOneTeams[TeamSelected.AI3]].position = new Vector3(
+			Round2Teams[roundTwoTeams[1]].position = new Vector3(
 				quaterPos[1].transform.position.x, 
 				quaterPos[1].transform.position.y, 10);
 			// Replays quarter slots 2 to 7 from the saved roundTwoTeams.
@@ -228,8 +225,7 @@ public class Rounds : MonoBehaviour {
 			Round2Teams.RemoveAt(TeamSelected.selectedTeam-1);
 			Round2Teams.RemoveAt(TeamSelected.AI-1);
 			Round2Teams.RemoveAt(TeamSelected.AI2-1);
-			TeamSelected.AI3 = Random.Range(2,4);
-			Round2Teams[roundOneTeams[TeamSelected.AI3]].position = new Vector3(
+			Round2Teams[roundTwoTeams[1]].position = new Vector3(
 				quaterPos[1].transform.position.x, 
 				quaterPos[1].transform.position.y, 10);
 			for(int i = 2; i<8; i++)
@@ -286,8 +282,7 @@ public class Rounds : MonoBehaviour {
 			Round2Teams.RemoveAt(TeamSelected.selectedTeam-1);
 			Round2Teams.RemoveAt(TeamSelected.AI-1);
 			Round2Teams.RemoveAt(TeamSelected.AI2-1);
-			TeamSelected.AI3 = Random.Range(2,4);
-			Round2Teams[roundOneTeams[TeamSelected.AI3]].position = new Vector3(
+			Round2Teams[roundTwoTeams[1]].position = new Vector3(
 				quaterPos[1].transform.position.x, 
 				quaterPos[1].transform.position.y, 10);
 			for(int i = 2; i<8; i++)
