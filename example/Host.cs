@@ -79,15 +79,18 @@ public static class Host {
 		foreach(GameObject o in Engine.objects) {
 			if(o.guiText != null && o.guiText.enabled) Console.WriteLine("  " + o.name + ": " + o.guiText.text);
 			if(o.guiTexture != null && o.guiTexture.enabled) Console.WriteLine("  " + o.name + " [" + o.guiTexture.texture?.name + "]");
-			Vector3 now = o.transform.position;
-			if(rest.ContainsKey(o.transform) && (now - rest[o.transform]).magnitude > 1e-4f) Console.WriteLine("  " + o.name + " at " + now + place(now));
+			if(moved(o)) Console.WriteLine("  " + o.name + " at " + o.transform.position + place(o.transform.position));
 		}
+	}
+
+	static bool moved(GameObject o) {
+		return rest.ContainsKey(o.transform) && (o.transform.position - rest[o.transform]).magnitude > 1e-4f;
 	}
 
 	static string place(Vector3 p) {
 		foreach(GameObject o in Engine.objects) {
 			Vector3 q = o.transform.position;
-			if(!rest.ContainsKey(o.transform) || (q - rest[o.transform]).magnitude > 1e-4f || Math.Abs(q.y - p.y) > 1e-3f) continue;
+			if(!rest.ContainsKey(o.transform) || moved(o) || Math.Abs(q.y - p.y) > 1e-3f) continue;
 			if(Math.Abs(q.x - p.x) < 1e-3f) return " on " + o.name;
 			if(Math.Abs(q.x + 0.01f - p.x) < 1e-3f) return " beside " + o.name;
 		}
