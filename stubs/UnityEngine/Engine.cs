@@ -60,8 +60,8 @@ namespace UnityEngine {
 		}
 
 		/// <summary>
-		/// One frame of 0.02 s times Time.timeScale: Start of new scripts, FixedUpdate, Update and OnGUI, then the
-		/// coroutines; the input is gone after it, and a level asked for is loaded.
+		/// One frame of 0.02 s times Time.timeScale: Start of new scripts, FixedUpdate, Update and OnGUI,
+		/// then the coroutines; the input is gone after it, and a level asked for is loaded.
 		/// </summary>
 		public static void frame() {
 			Time.deltaTime = 0.02f * Time.timeScale;
