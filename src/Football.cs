@@ -154,6 +154,9 @@ public class Football : MonoBehaviour {
 							RoundResult.AIResult = AIScore;
 							Application.LoadLevel(14);
 						}
+						// The level loads at the end of the frame; the physics steps before it must not
+						// add the points again.
+						enabled = false;
 					}
 					else {
 						extraTime.guiText.enabled = true;

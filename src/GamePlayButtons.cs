@@ -25,10 +25,10 @@ public class GamePlayButtons : MonoBehaviour {
 					if(guiTexture.HitTest(Input.GetTouch(0).position)) {
 						if(isPause == false) {
 							isPause = true;
-							// Running restores normal time and sound. Pausing freezes time and
-							// mutes all audio.
+							// Running restores normal time, and the sound unless the volume button
+							// muted it. Pausing freezes time and mutes all audio.
 							Time.timeScale=1;
-							AudioListener.volume=100;
+							AudioListener.volume=GameObject.Find("volume").GetComponent<GamePlayButtons>().isMusicStopped ? 0 : 100;
 						}
 						else if(isPause == true) {
 							isPause = false;

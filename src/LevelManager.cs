@@ -26,10 +26,8 @@ public class LevelManager : MonoBehaviour {
 		if(name == "nativeBackButton") {
 			if(Input.GetKeyDown(KeyCode.Escape)) {
 				source.PlayOneShot(aCubeOnSlot);
+				// The coroutine loads the level a second later, once the click has played.
 				StartCoroutine(lateLevelLoader());
-				// The level loads in this same frame, so nothing is held back until the coroutine
-				// ends.
-				Application.LoadLevel(LevelToLoad);
 			
 			}
 		}
@@ -43,12 +41,12 @@ public class LevelManager : MonoBehaviour {
 				{
 					source.PlayOneShot(aCubeOnSlot);
 					StartCoroutine(lateLevelLoader());
-					Application.LoadLevel(LevelToLoad);
 				}
 			}
 		}
 	}
 	IEnumerator lateLevelLoader() {
 		yield return new WaitForSeconds(1f);
+		Application.LoadLevel(LevelToLoad);
 	}
 }

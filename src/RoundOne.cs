@@ -19,9 +19,9 @@ public class RoundOne : MonoBehaviour {
 			myList.RemoveAt(TeamSelected.selectedTeam-1);
 			
 			
-			// The integer Random.Range excludes its upper bound, so this picks 1 to Count-1 in the
+			// The integer Random.Range excludes its upper bound, so this picks 1 to Count in the
 			// list without the player's team.
-			TeamSelected.AI = Random.Range(1,myList.Count);
+			TeamSelected.AI = Random.Range(1,myList.Count+1);
 			// AI is an index into the shortened list. It is only valid if the removals are
 			// replayed in this same order.
 			myList[TeamSelected.AI-1].position = new Vector3(aiPos.transform.position.x,aiPos.transform.position.y,10);

@@ -17,6 +17,7 @@ public class RoundResult : MonoBehaviour {
 		
 		// An interstitial ad is shown each time a round result appears.
 		HZInterstitialAd.show("default");
+		string nextRound = "Go to the 2nd Round.";
 		
 		// This repeats the RoundOne removal order per round, so the stored indices land on the
 		// same opponent.
@@ -29,6 +30,7 @@ public class RoundResult : MonoBehaviour {
 			
 		}
 		if(LevelManager.round == "round2") {
+			nextRound = "Go to the Quarter-final.";
 			myList[TeamSelected.selectedTeam-1].position = new Vector3(myList[TeamSelected.selectedTeam-1].transform.position.x,myList[TeamSelected.selectedTeam-1].transform.position.y,10);
 			myList.RemoveAt(TeamSelected.selectedTeam-1);
 			
@@ -37,6 +39,7 @@ public class RoundResult : MonoBehaviour {
 			myList.RemoveAt(TeamSelected.AI2-1);
 		}
 		if(LevelManager.round == "quater") {
+			nextRound = "Go to the Semi-final.";
 			myList[TeamSelected.selectedTeam-1].position = new Vector3(myList[TeamSelected.selectedTeam-1].transform.position.x,myList[TeamSelected.selectedTeam-1].transform.position.y,10);
 			myList.RemoveAt(TeamSelected.selectedTeam-1);
 			
@@ -47,6 +50,7 @@ public class RoundResult : MonoBehaviour {
 		}
 		
 		if(LevelManager.round == "semi") {
+			nextRound = "Go to the Final.";
 			myList[TeamSelected.selectedTeam-1].position = new Vector3(myList[TeamSelected.selectedTeam-1].transform.position.x,myList[TeamSelected.selectedTeam-1].transform.position.y,10);
 			myList.RemoveAt(TeamSelected.selectedTeam-1);
 			
@@ -56,6 +60,7 @@ public class RoundResult : MonoBehaviour {
 			myList.RemoveAt(TeamSelected.AI4);
 		}
 		if(LevelManager.round == "final") {
+			nextRound = "The cup is yours.";
 			myList[TeamSelected.selectedTeam-1].position = new Vector3(myList[TeamSelected.selectedTeam-1].transform.position.x,myList[TeamSelected.selectedTeam-1].transform.position.y,10);
 			myList.RemoveAt(TeamSelected.selectedTeam-1);
 			
@@ -70,7 +75,7 @@ public class RoundResult : MonoBehaviour {
 		// scores are equal.
 		if(playerResult > AIResult) {
 			
-			textMessage[0].guiText.text = "You won!!! Go to the 2nd Round.";
+			textMessage[0].guiText.text = "You won!!! " + nextRound;
 		}
 		else {
 			textMessage[0].guiText.text = "Sorry... But this cup is over for you.";

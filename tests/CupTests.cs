@@ -11,7 +11,7 @@ public class CupTests {
 
 	[Fact]
 	public void Round_intro_takes_out_the_players_team_and_shows_the_drawn_opponent() {
-		Play.start("tap play", "tap team5");
+		Play.start("tap play", "wait 1.1", "tap team5", "wait 1.1");
 		Assert.Equal("round1", LevelManager.round);
 		Assert.Equal(10, Play.at("team5@RoundOne.myList").z);
 		Assert.Equal(10, Play.at("team5@TeamsPlaying.myList").z);
@@ -56,12 +56,13 @@ public class CupTests {
 	[Fact]
 	public void Result_shows_goals_and_points_and_goes_on_after_a_win_or_home_after_a_loss() {
 		int[] goals = { 4, 4, 6, 6, 9 }, next = { 4, 6, 16, 17, 18 };
+		string[] won = { "Go to the 2nd Round.", "Go to the Quarter-final.", "Go to the Semi-final.", "Go to the Final.", "The cup is yours." };
 		int total = 0;
 		Play.cup(round => { }, round => {
 			total += goals[round] * (round + 1);
 			Assert.Equal("" + goals[round], Play.find("playerResult").guiText.text);
 			Assert.Equal("0", Play.find("AIResult").guiText.text);
-			Assert.Equal("You won!!! Go to the 2nd Round.", Play.find("message1").guiText.text);
+			Assert.Equal("You won!!! " + won[round], Play.find("message1").guiText.text);
 			Assert.Equal("You won " + goals[round] * (round + 1) + " points in this round.", Play.find("message2").guiText.text);
 			Assert.Equal("In Total: " + total + " points.", Play.find("message3").guiText.text);
 			Assert.Equal(next[round], Play.find("nextLevel").GetComponent<LevelManager>().LevelToLoad);
@@ -74,7 +75,7 @@ public class CupTests {
 		Assert.Equal(5, Engine.level);
 		Assert.Equal("15", Play.find("AIResult").guiText.text);
 		Assert.Equal("Sorry... But this cup is over for you.", Play.find("message1").guiText.text);
-		Play.run("tap nextLevel");
+		Play.run("tap nextLevel", "wait 1.1");
 		Assert.Equal(0, Engine.level);
 	}
 }

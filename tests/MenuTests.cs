@@ -4,11 +4,11 @@ using Xunit;
 public class MenuTests {
 	[Fact]
 	public void Menu_buttons_load_their_scenes_and_the_back_key_returns_to_the_menu() {
-		Play.start("tap play");
+		Play.start("tap play", "wait 1.1");
 		Assert.Equal(1, Engine.level);
-		Play.start("tap instructions");
+		Play.start("tap instructions", "wait 1.1");
 		Assert.Equal(2, Engine.level);
-		Play.run("back");
+		Play.run("back", "wait 1.1");
 		Assert.Equal(0, Engine.level);
 	}
 
@@ -20,7 +20,7 @@ public class MenuTests {
 		Assert.True(Play.find("loading").guiTexture.enabled);
 		Play.run("wait 0.2");
 		Assert.False(Play.find("loading").guiTexture.enabled);
-		Play.run("tap instructions", "back");
+		Play.run("tap instructions", "wait 1.1", "back", "wait 1.1");
 		Assert.False(Play.find("loading").guiTexture.enabled);
 	}
 
@@ -39,16 +39,16 @@ public class MenuTests {
 
 	[Fact]
 	public void Team_selection_takes_the_tapped_team_and_the_back_key_returns_to_the_menu() {
-		Play.start("tap play", "tap team5");
+		Play.start("tap play", "wait 1.1", "tap team5", "wait 1.1");
 		Assert.Equal(5, TeamSelected.selectedTeam);
 		Assert.Equal(3, Engine.level);
-		Play.start("tap play", "back");
+		Play.start("tap play", "wait 1.1", "back");
 		Assert.Equal(0, Engine.level);
 	}
 
 	[Fact]
 	public void Instructions_are_centred_one_sixteenth_of_the_screen_up() {
-		Play.start("tap instructions");
+		Play.start("tap instructions", "wait 1.1");
 		foreach(string line in new[] { "line1", "line2", "line3" }) {
 			GUIText text = Play.find(line).guiText;
 			Assert.Equal(400 - text.text.Length * 5, text.pixelOffset.x);

@@ -49,7 +49,7 @@ static class Play {
 	}
 
 	public static void toMatch() {
-		start("tap play", "tap team5", "tap play");
+		start("tap play", "wait 1.1", "tap team5", "wait 1.1", "tap play");
 	}
 
 	/// <summary>
@@ -57,13 +57,13 @@ static class Play {
 	/// scene) and on each result.
 	/// </summary>
 	public static void cup(Action<int> intro, Action<int> result) {
-		start("tap play", "tap team5");
+		start("tap play", "wait 1.1", "tap team5", "wait 1.1");
 		for(int round = 0; round < 5; round++) {
 			intro(round);
 			run("tap play", "wait 1.2");
 			for(int match = Engine.level; Engine.level == match; ) run("hit gloves", "wait 6.12");
 			result(round);
-			run("tap nextLevel");
+			run("tap nextLevel", "wait 1.1");
 		}
 		intro(5);
 	}
