@@ -11,11 +11,11 @@ public class LevelManager : MonoBehaviour {
 	public static string round;
 	AudioSource source;
 	
-	AudioClip aCubeOnSlot;
+	AudioClip clickSound;
 	// Use this for initialization
 	void Start () {
 		source = gameObject.AddComponent<AudioSource>();
-		aCubeOnSlot = Resources.Load("kick") as AudioClip;
+		clickSound = Resources.Load("kick") as AudioClip;
 	}
 	
 	// Update is called once per frame
@@ -25,7 +25,7 @@ public class LevelManager : MonoBehaviour {
 		// respond to a touch released over them.
 		if(name == "nativeBackButton") {
 			if(Input.GetKeyDown(KeyCode.Escape)) {
-				source.PlayOneShot(aCubeOnSlot);
+				source.PlayOneShot(clickSound);
 				// The coroutine loads the level a second later, once the click has played.
 				StartCoroutine(lateLevelLoader());
 			
@@ -39,7 +39,7 @@ public class LevelManager : MonoBehaviour {
 				//check that the finger was lifted while still over the button
 				if(guiTexture.HitTest(Input.GetTouch(0).position))
 				{
-					source.PlayOneShot(aCubeOnSlot);
+					source.PlayOneShot(clickSound);
 					StartCoroutine(lateLevelLoader());
 				}
 			}
