@@ -48,32 +48,32 @@ public class Football : MonoBehaviour {
 		// This default applies when the round name matches none of the cases below. In that case
 		// speed stays zero.
 		shootAllowedValue = 15;
-		shootAllowed.text = ""+15;
+		shootAllowed.text = ""+shootAllowedValue;
 		
 		if(LevelManager.round == "round1") {
 			speed = 6000;
 			shootAllowedValue = 15;
-			shootAllowed.text = ""+15;
+			shootAllowed.text = ""+shootAllowedValue;
 		}
 		if(LevelManager.round == "round2") {
 			speed = 7000;
 			shootAllowedValue = 15;
-			shootAllowed.text = ""+15;
+			shootAllowed.text = ""+shootAllowedValue;
 		}
 		if(LevelManager.round == "quater") {
 			speed = 8000;
 			shootAllowedValue = 20;
-			shootAllowed.text = ""+20;
+			shootAllowed.text = ""+shootAllowedValue;
 		}
 		if(LevelManager.round == "semi") {
 			speed = 9000;
 			shootAllowedValue = 20;
-			shootAllowed.text = ""+20;
+			shootAllowed.text = ""+shootAllowedValue;
 		}
 		if(LevelManager.round == "final") {
 			speed = 10000;
 			shootAllowedValue = 30;
-			shootAllowed.text = ""+30;
+			shootAllowed.text = ""+shootAllowedValue;
 		}
 		
 	}
