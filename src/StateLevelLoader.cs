@@ -7,8 +7,8 @@ public class StateLevelLoader : MonoBehaviour {
 		//for ios
 		if(Input.touchCount==1)
 		{
-			Touch mt = Input.GetTouch(0);
-			if(mt.phase == TouchPhase.Ended)
+			Touch touch = Input.GetTouch(0);
+			if(touch.phase == TouchPhase.Ended)
 			{
 				// Acts on release only when the touch ends over this button's texture.
 				if (guiTexture.HitTest(Input.GetTouch(0).position))

@@ -12,8 +12,8 @@ public class TeamSelection : MonoBehaviour {
 		//for ios
 			if(Input.touchCount==1)
 			{
-				Touch mt = Input.GetTouch(0);
-				if(mt.phase == TouchPhase.Ended)
+				Touch touch = Input.GetTouch(0);
+				if(touch.phase == TouchPhase.Ended)
 				{
 					if(guiTexture.HitTest(Input.GetTouch(0).position))
 					{
