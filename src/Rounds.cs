@@ -19,7 +19,7 @@ public class Rounds : MonoBehaviour {
 	public GameObject winnerPos;
 	public List<int> randomNumbers = new List<int>();
 	public List<int> shuffeledNumbers = new List<int>();
-	private int temp;
+	private int shuffledTeam;
 	//to continue to the next rounds, static int list is used so the team positions are saved.
 	public static List<int> roundOneTeams = new List<int>();
 	public static List<int> roundTwoTeams = new List<int>();
@@ -69,12 +69,12 @@ public class Rounds : MonoBehaviour {
 			{
 				// Index i, not a running counter, picks the shuffled value, so shuffeledNumbers[0]
 				// and [1] are never used here.
-				temp = shuffeledNumbers[i];
-				round1Teams[temp].position = new Vector3(
+				shuffledTeam = shuffeledNumbers[i];
+				round1Teams[shuffledTeam].position = new Vector3(
 					round2Pos[i].transform.position.x, 
 					round2Pos[i].transform.position.y, 10);
 				// roundOneTeams ends with 16 entries, one per round-two slot, in slot order.
-				roundOneTeams.Add(temp);
+				roundOneTeams.Add(shuffledTeam);
 			}
 		}
 		//for round2
