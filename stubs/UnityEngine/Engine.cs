@@ -85,7 +85,7 @@ namespace UnityEngine {
 
 		internal static void run(IEnumerator routine) {
 			if(routine.MoveNext())
-				routines.Add((routine, now + (routine.Current is WaitForSeconds ? ((WaitForSeconds)routine.Current).seconds : 0)));
+				routines.Add((routine, now + (routine.Current is WaitForSeconds wait ? wait.seconds : 0)));
 		}
 
 		/// <summary>
